@@ -16,6 +16,28 @@ namespace EVVONEX.PublicLibrary
             AryItme = _aryItem;
         }
 
+        /// <summary>
+        /// shownames and showvelues are comma-separated lists of the series names and of their
+        /// data columns; each name with its column becomes one row of AryItme.
+        /// </summary>
+        public FusionGraphMSBase(DataTable dt, string caption, string subcaption, string showname, string shownames, string showvelues)
+            : this(dt, caption, subcaption, showname, ToItems(shownames.Split(','), showvelues.Split(',')))
+        {
+            ShowFieldNames = shownames;
+            ShowFieldValues = showvelues;
+        }
+
+        private static string[,] ToItems(string[] names, string[] values)
+        {
+            string[,] items = new string[names.Length, 2];
+            for (int i = 0; i < names.Length; i++)
+            {
+                items[i, 0] = names[i];
+                items[i, 1] = values[i];
+            }
+            return items;
+        }
+
         private string[,] _aryItem;
         public string[,] AryItme
         {
