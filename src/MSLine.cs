@@ -5,16 +5,16 @@ namespace EVVONEX.PublicLibrary
     /// <summary>
     /// Multi-series line chart. Each row of the item array becomes one line.
     /// </summary>
-    public class MSLIne : FusionGraphMSBase
+    public class MSLine : FusionGraphMSBase
     {
         /// <summary>
         /// Each row of _aryItem holds a series name and a column name. Row 0 must exist.
         /// </summary>
-        public MSLIne(DataTable dt, string caption, string subcaption, string showname, string[,] _aryItem)
+        public MSLine(DataTable dt, string caption, string subcaption, string showname, string[,] _aryItem)
             : base(dt, caption, subcaption, showname, _aryItem)
         {
         }
-        public MSLIne(DataTable dt, string caption, string subcaption, string showname, string shownames, string showvelues)
+        public MSLine(DataTable dt, string caption, string subcaption, string showname, string shownames, string showvelues)
             : base(dt, caption, subcaption, showname,shownames,showvelues)
         {
         }

@@ -44,7 +44,7 @@ public class ChartTests
 
     [Theory]
     [InlineData(typeof(MSColumn2D3D))]
-    [InlineData(typeof(MSLIne))]
+    [InlineData(typeof(MSLine))]
     [InlineData(typeof(ScrollColumn2D))]
     [InlineData(typeof(ScrollLine2D))]
     [InlineData(typeof(StackedColumn2D))]
@@ -66,7 +66,7 @@ public class ChartTests
     {
         Assert.Equal("<chart caption=\"Sales\" subCaption=\"2026\"><categories><category label=\"Jan\" /><category label=\"Feb\" /></categories>"
             + "<dataset seriesName=\"Cost\"><set value=\"4\" /><set value=\"7\" /></dataset></chart>",
-            Xml(new MSLIne(Table("Sales"), "Sales", "2026", "Month", new[,] { { "Cost", "Sales" } })));
+            Xml(new MSLine(Table("Sales"), "Sales", "2026", "Month", new[,] { { "Cost", "Sales" } })));
     }
 
     [Fact]

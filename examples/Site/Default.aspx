@@ -19,9 +19,9 @@
         pie.OutputXmlData();
         Response.Write("Pie2D3D:\n" + pie.XmlData + "\n\n");
 
-        MSLIne line = new MSLIne(dt, "Sales and cost", "First quarter", "Month", "Sales,Cost", "Sales,Cost");
+        MSLine line = new MSLine(dt, "Sales and cost", "First quarter", "Month", "Sales,Cost", "Sales,Cost");
         line.OutputXmlData();
-        Response.Write("MSLIne:\n" + line.XmlData + "\n\n");
+        Response.Write("MSLine:\n" + line.XmlData + "\n\n");
 
         Response.Write("GetXElements(\"~/Menu.xml\", \"group/item\"):\n");
         foreach (XElement item in PublicCommon.GetXElements("~/Menu.xml", "group/item"))
