@@ -13,12 +13,12 @@ namespace EVVONEX.PublicLibrary
         public FusionGraphMSBase(DataTable dt, string caption, string subcaption, string showname, string[,] _aryItem)
             : base(dt, caption, subcaption, showname, _aryItem[0, 0])
         {
-            AryItme = _aryItem;
+            AryItem = _aryItem;
         }
 
         /// <summary>
         /// shownames and showvelues are comma-separated lists of the series names and of their
-        /// data columns; each name with its column becomes one row of AryItme.
+        /// data columns; each name with its column becomes one row of AryItem.
         /// </summary>
         public FusionGraphMSBase(DataTable dt, string caption, string subcaption, string showname, string shownames, string showvelues)
             : this(dt, caption, subcaption, showname, ToItems(shownames.Split(','), showvelues.Split(',')))
@@ -39,7 +39,7 @@ namespace EVVONEX.PublicLibrary
         }
 
         private string[,] _aryItem;
-        public string[,] AryItme
+        public string[,] AryItem
         {
             get { return _aryItem; }
             set { _aryItem = value; }
@@ -66,23 +66,23 @@ namespace EVVONEX.PublicLibrary
         {
             StringBuilder sbData = new StringBuilder();
 
-            // Writes one dataset per row of AryItme, and each dataset has one set per table row,
+            // Writes one dataset per row of AryItem, and each dataset has one set per table row,
             // in table order. For example, {{"Sales","S"},{"Cost","C"}} with 3 rows gives 2
             // datasets of 3 sets each.
-            for (int i = 0; i < AryItme.GetLength(0); i++)
+            for (int i = 0; i < AryItem.GetLength(0); i++)
             {
-                sbData.Append("<dataset seriesName='" + AryItme[i, 0] + "'>");
+                sbData.Append("<dataset seriesName='" + AryItem[i, 0] + "'>");
                 foreach (DataRow dr in CurrentDataTable.Rows)
                 {
                     // With a single series, column 0 is both the series name and the data column.
                     // With several series, column 1 names the data column.
-                    if (AryItme.GetLength(0) == 1)
+                    if (AryItem.GetLength(0) == 1)
                     {
-                        sbData.Append("<set value='" + dr[AryItme[i, 0]] + "' />");
+                        sbData.Append("<set value='" + dr[AryItem[i, 0]] + "' />");
                     }
                     else
                     {
-                        sbData.Append("<set value='" + dr[AryItme[i, 1]] + "' />");
+                        sbData.Append("<set value='" + dr[AryItem[i, 1]] + "' />");
                     }
                 }
                 sbData.Append("</dataset>");
