@@ -17,14 +17,14 @@ namespace EVVONEX.PublicLibrary
         }
 
         /// <summary>
-        /// shownames and showvelues are comma-separated lists of the series names and of their
+        /// shownames and showvalues are comma-separated lists of the series names and of their
         /// data columns; each name with its column becomes one row of AryItem.
         /// </summary>
-        public FusionGraphMSBase(DataTable dt, string caption, string subcaption, string showname, string shownames, string showvelues)
-            : this(dt, caption, subcaption, showname, ToItems(shownames.Split(','), showvelues.Split(',')))
+        public FusionGraphMSBase(DataTable dt, string caption, string subcaption, string showname, string shownames, string showvalues)
+            : this(dt, caption, subcaption, showname, ToItems(shownames.Split(','), showvalues.Split(',')))
         {
             ShowFieldNames = shownames;
-            ShowFieldValues = showvelues;
+            ShowFieldValues = showvalues;
         }
 
         private static string[,] ToItems(string[] names, string[] values)

@@ -15,8 +15,8 @@ namespace EVVONEX.PublicLibrary
             : base(dt, caption, subcaption, showname, _aryItem)
         {
         }
-        public StackedColumn2D(DataTable dt, string caption, string subcaption, string showname, string shownames, string showvelues)
-            : base(dt, caption, subcaption, showname, shownames, showvelues)
+        public StackedColumn2D(DataTable dt, string caption, string subcaption, string showname, string shownames, string showvalues)
+            : base(dt, caption, subcaption, showname, shownames, showvalues)
         {
         }
         /// <summary>

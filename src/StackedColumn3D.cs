@@ -14,8 +14,8 @@ namespace EVVONEX.PublicLibrary
             : base(dt, caption, subcaption, showname, _aryItem)
         {
         }
-        public StackedColumn3D(DataTable dt, string caption, string subcaption, string showname, string shownames, string showvelues)
-            : base(dt, caption, subcaption, showname, shownames, showvelues)
+        public StackedColumn3D(DataTable dt, string caption, string subcaption, string showname, string shownames, string showvalues)
+            : base(dt, caption, subcaption, showname, shownames, showvalues)
         {
         }
 
