@@ -28,8 +28,7 @@ namespace EVVONEX.PublicLibrary
             XElement xEElement = XElement.Load(path);
             // The XPath is evaluated against the root element, so relative paths start below it.
             // If nothing matches, the result is empty rather than null.
-            IEnumerable<XElement> xEList = xEElement.XPathSelectElements(sNodePath);
-            return xEList;
+            return xEElement.XPathSelectElements(sNodePath);
         }
 
         #region SiteMap生成菜单的方法
@@ -94,7 +93,7 @@ namespace EVVONEX.PublicLibrary
                 foreach (SiteMapNode childSiteMapNode in siteMapNode.ChildNodes)
                 {
                     //生成一个树节点并加一个到列表中
-                    treeNode.Nodes.Add((TreeNodeBase)CreateNode(curPage, childSiteMapNode));
+                    treeNode.Nodes.Add(CreateNode(curPage, childSiteMapNode));
                 }
             }
 
